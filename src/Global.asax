@@ -1,0 +1,1 @@
+<%@ Application Inherits="ChartGrouping.MvcApplication" Language="C#" %>
