@@ -38,6 +38,15 @@ namespace ChartGrouping.Tests
             Assert.IsType<StopRoutingHandler>(routes.GetRouteData(new Context("~/WebResource.axd")).RouteHandler);
         }
 
+        [Fact]
+        public void ErrorsAreHandledGlobally()
+        {
+            var filters = new GlobalFilterCollection();
+            MvcApplication.RegisterGlobalFilters(filters);
+
+            Assert.IsType<HandleErrorAttribute>(filters.Single().Instance);
+        }
+
         // Returns the app-relative path that routing matches against.
         class Context : HttpContextBase
         {
